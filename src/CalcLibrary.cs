@@ -32,27 +32,27 @@ namespace CalcLib
             // Any EnterPriceDigits outside 1..6 leaves the pip step at 0, so the pip value is 0
             // and Lot() divides by zero.
             double enterCurrPipSize = 0;//returns pip size in enter currency 
-            double enterPipPricePrice = 0;
+            double enterPipStep = 0;
             //switch pip size by digits count
             switch (EnterPriceDigits)
             {
                 case 1:
-                    enterPipPricePrice = 0.1;
+                    enterPipStep = 0.1;
                     break;
                 case 2:
-                    enterPipPricePrice = 0.01;
+                    enterPipStep = 0.01;
                     break;
                 case 3:
-                    enterPipPricePrice = 0.001;
+                    enterPipStep = 0.001;
                     break;
                 case 4:
-                    enterPipPricePrice = 0.0001;
+                    enterPipStep = 0.0001;
                     break;
                 case 5:
-                    enterPipPricePrice = 0.00001;
+                    enterPipStep = 0.00001;
                     break;
                 case 6:
-                    enterPipPricePrice = 0.000001;
+                    enterPipStep = 0.000001;
                     break;
             }
 
@@ -65,13 +65,13 @@ namespace CalcLib
                 case 0:
                     // Pip value for one standard lot, divided by entry price; with 4 digits and
                     // price 1.25, 100000*0.0001/1.25 = 8.
-                    enterCurrPipSize = (LotSize * enterPipPricePrice) / EnterPrice;
+                    enterCurrPipSize = (LotSize * enterPipStep) / EnterPrice;
                     break;
                 case 1:
-                    enterCurrPipSize = LotSize * enterPipPricePrice;
+                    enterCurrPipSize = LotSize * enterPipStep;
                     break;
                 case 2:
-                    enterCurrPipSize = (LotSize * enterPipPricePrice * BaseQuote) / EnterPrice;
+                    enterCurrPipSize = (LotSize * enterPipStep * BaseQuote) / EnterPrice;
                     break;
                 default:
                     // Unknown EnterCurr gives -1, which makes the final lot negative, so Lot()
