@@ -57,9 +57,9 @@ namespace CalcLib
             }
 
             //all possible variants of currency calculations
-            //EnterPriceType = 0 - BaseCurr/Quote etc. EURUSD or AUDCAD
-            //EnterPriceType = 1 - Quote/BaseCUrr using when funded by baseCurrnecy GBPJPY = AUDGBP*GBPJPY
-            //EnterPriceType = 2 - Quote/Quote using when funded by Quote EURCHF = USDCHF * EURUSD
+            //EnterCurr = 0 - BaseCurr/Quote etc. EURUSD or AUDCAD
+            //EnterCurr = 1 - Quote/BaseCUrr using when funded by baseCurrnecy GBPJPY = AUDGBP*GBPJPY
+            //EnterCurr = 2 - Quote/Quote using when funded by Quote EURCHF = USDCHF * EURUSD
             switch (EnterCurr)
             {
                 case 0:
