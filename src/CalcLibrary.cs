@@ -141,9 +141,8 @@ namespace CalcLib
             }
 
             // Example: 10000 account, 2% risk, 50 pip stop, pip value 8 gives 200/400 = 0.5 lots.
-            double lot = -1;
             //calculates lot
-            lot = Math.Round(((AccSum * (Risk / 100)) / (StopLoss * PipSizeAccCurr())), digitsMinLot);
+            double lot = Math.Round(((AccSum * (Risk / 100)) / (StopLoss * PipSizeAccCurr())), digitsMinLot);
             //if lots size smaller then minlot size equal it
             if (lot < MinLot)
             {
